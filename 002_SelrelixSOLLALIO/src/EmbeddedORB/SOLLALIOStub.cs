@@ -739,6 +739,22 @@ namespace Selrelix.SOLLALIO.EmbeddedORB
             _objectIdentifier = objectIdentifier;
         }
 
+        // Function codes given as UInt32: the wire carries the same 32 bits as the int code.
+        protected EIOP_DataPacket prepareDataRequest(UInt32 functionId)
+        {
+            return prepareDataRequest(unchecked((int)functionId));
+        }
+
+        protected void setUByteValue(Byte byteValue, UInt32 functionId)
+        {
+            setUByteValue(byteValue, unchecked((int)functionId));
+        }
+
+        protected void setUByteValue(Byte byteValue, UInt32 functionId, List<Exception> exceptionList)
+        {
+            setUByteValue(byteValue, unchecked((int)functionId), exceptionList);
+        }
+
         // Protected Methods
         /// <summary>
         /// Sendet an den entfernten ORB einen Request für ein method-invocation für die Funktionsnummer.

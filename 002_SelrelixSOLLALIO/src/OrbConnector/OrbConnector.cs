@@ -20,7 +20,7 @@ namespace Selrelix.SOLLALIO.OrbConnector
         /// <summary>
         /// Remote EmbeddedORB information for later usage
         /// </summary>
-        protected ORB_Information a_oORB_Information = null;
+        protected ORB_Information a_oORB_Information;
 
         /// <summary>
         /// returns the remote EmbeddedORB information

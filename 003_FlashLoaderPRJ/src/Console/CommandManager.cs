@@ -148,10 +148,10 @@ namespace FlashLoader_PRJ.Console
         private ORB_Communication CreateOrbComm(List<string> cmdLineArgs, SollalioConnectionSetup connectionSetup)
         {
             CmdLineOrbCommFactory commFactory = new CmdLineOrbCommFactory();
-            string usedCommandLineConectString;
+            string usedCommandLineConectString = string.Empty;
             ORB_Communication orbComm = commFactory.ParseAndCreateOrbComm(
                 cmdLineArgs.ToArray(),
-                out usedCommandLineConectString);
+                ref usedCommandLineConectString);
             connectionSetup.CommandLineConection = usedCommandLineConectString;
 
             // Bad connection arguments end the process directly with exit code 2; no status is

@@ -1,7 +1,6 @@
 using FlashLoader_PRJ.Util.Conversion;
 using FlashLoader_PRJ.Util.EventMonitor;
 using FlashLoader_PRJ.Util.FlashControl;
-using FlashLoader_PRJ.Util.Logger;
 using System;
 using System.Collections;
 using System.Linq;

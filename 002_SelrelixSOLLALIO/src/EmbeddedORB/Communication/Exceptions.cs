@@ -7,7 +7,7 @@ namespace Selrelix.SOLLALIO.EmbeddedORB.Communication
     /// Base for communication failures, so callers can catch timeouts and collisions together.
     /// </summary>
     [Serializable()]
-    public class ORBCommunicationException : System.Exception
+    public class ORBCommunicationException : AbstractORBCommunicationException
     {
         public ORBCommunicationException()
             : base()

@@ -8,7 +8,7 @@ namespace Selrelix.SOLLALIO.EmbeddedORB.EIOP
     /// One EIOP frame: a 4-byte preamble, an 11-byte header, up to 128 data bytes and a 2-byte CRC.
     /// Multi-byte values use BitConverter, so they follow the host's byte order.
     /// </summary>
-    public class EIOP_DataPacket
+    public class EIOP_DataPacket : AbstractEIOPPacket
     {
         private static readonly ASCIIEncoding _encoding = new ASCIIEncoding();
 

@@ -34,7 +34,7 @@ namespace FlashLoader_PRJ.Console.Commands
          {
             // The erase call runs only after the mode switch, and only if the switch does not
             // throw.
-            FlashControlFacade.SwitchToBootLoaderMode(errorPrefix: "FLASH_LOADER::ERASE>");
+            FlashControlFacade.SwitchToBootLoaderMode(callerInfo: "FLASH_LOADER::ERASE>");
             FlashControlFacade.FlashControl.EraseApplicationInfo();
             Logger.Info(message: $"FLASH_LOADER::ERASE> Erase ApplicationInfo complete");
             status.ExitCode = ExitCode.Success;

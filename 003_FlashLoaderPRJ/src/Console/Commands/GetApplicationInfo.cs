@@ -37,7 +37,7 @@ namespace FlashLoader_PRJ.Console.Commands
             // reported through the generic branch.
             try
             {
-               FlashControlFacade.SwitchToBootLoaderMode(errorPrefix: "FLASH_LOADER::GET_APP_INFO>");
+               FlashControlFacade.SwitchToBootLoaderMode(callerInfo: "FLASH_LOADER::GET_APP_INFO>");
 
                sApplicationInfo appInfo = FlashControlFacade.FlashControl.GetApplicationInfo();
 

@@ -31,7 +31,7 @@ namespace FlashLoader_PRJ.Console.Commands
          {
             try
             {
-               _flashControlFacade.SwitchToBootLoaderMode(errorPrefix: "FLASH_LOADER::GET_DEVICE_ID>");
+               _flashControlFacade.SwitchToBootLoaderMode(callerInfo: "FLASH_LOADER::GET_DEVICE_ID>");
                uint deviceId = _flashControlFacade.FlashControl.GetDeviceId();
                System.Console.WriteLine(value: $"FLASH_LOADER::GET_DEVICE_ID> DeviceId: " + deviceId.ToString());
                // Success is set only after the id has been read and printed.

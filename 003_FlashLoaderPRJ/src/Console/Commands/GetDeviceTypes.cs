@@ -33,7 +33,7 @@ namespace FlashLoader_PRJ.Console.Commands
          {
             try
             {
-               _flashControlFacade.SwitchToBootLoaderMode(errorPrefix: "FLASH_LOADER::GET_DEVICE_TYPES>");
+               _flashControlFacade.SwitchToBootLoaderMode(callerInfo: "FLASH_LOADER::GET_DEVICE_TYPES>");
                byte[] deviceTypes = _flashControlFacade.FlashControl.GetDeviceTypes();
 
                // Bytes are written without zero padding, so {0x05, 0x1A} prints as "{ 0x5 0x1A }".

@@ -23,19 +23,19 @@ namespace FlashLoader_PRJ.Console.Commands
          // This only feeds help output; GetResetCode holds its own mapping.
          Parameters = new List<CommandParameter>()
          {
-            new CommandParameter(name: "IDLE",     helpText: "Reset is not performed", isArgument: true),
-            new CommandParameter(name: "SOFT",     helpText: "Device is restarted, all variables are reinitialized", isArgument: true),
-            new CommandParameter(name: "FACTORY",  helpText: "Device is restarted, not-permanent variables are set to default values", isArgument: true),
-            new CommandParameter(name: "MASTER",   helpText: "Device is restarted, all variables are set to default values", isArgument: true),
-            new CommandParameter(name: "REPAIR",   helpText: "Device is restarted, all variables of defect components are set to default values", isArgument: true),
-            new CommandParameter(name: "DELIVERY", helpText: "Reset is not performed", isArgument: true),
+            new CommandParameter(name: "IDLE",     helpText: "Reset is not performed", optional: true),
+            new CommandParameter(name: "SOFT",     helpText: "Device is restarted, all variables are reinitialized", optional: true),
+            new CommandParameter(name: "FACTORY",  helpText: "Device is restarted, not-permanent variables are set to default values", optional: true),
+            new CommandParameter(name: "MASTER",   helpText: "Device is restarted, all variables are set to default values", optional: true),
+            new CommandParameter(name: "REPAIR",   helpText: "Device is restarted, all variables of defect components are set to default values", optional: true),
+            new CommandParameter(name: "DELIVERY", helpText: "Reset is not performed", optional: true),
 
-            new CommandParameter(name: "0",        helpText: "Reset is not performed", isArgument: true),
-            new CommandParameter(name: "1",        helpText: "Device is restarted, all variables are reinitialized", isArgument: true),
-            new CommandParameter(name: "2",        helpText: "Device is restarted, not-permanent variables are set to default values", isArgument: true),
-            new CommandParameter(name: "3",        helpText: "Device is restarted, all variables are set to default values", isArgument: true),
-            new CommandParameter(name: "4",        helpText: "Device is restarted, all variables of defect components are set to default values", isArgument: true),
-            new CommandParameter(name: "5",        helpText: "Reset is not performed", isArgument: true)
+            new CommandParameter(name: "0",        helpText: "Reset is not performed", optional: true),
+            new CommandParameter(name: "1",        helpText: "Device is restarted, all variables are reinitialized", optional: true),
+            new CommandParameter(name: "2",        helpText: "Device is restarted, not-permanent variables are set to default values", optional: true),
+            new CommandParameter(name: "3",        helpText: "Device is restarted, all variables are set to default values", optional: true),
+            new CommandParameter(name: "4",        helpText: "Device is restarted, all variables of defect components are set to default values", optional: true),
+            new CommandParameter(name: "5",        helpText: "Reset is not performed", optional: true)
          };
       }
 
@@ -52,11 +52,11 @@ namespace FlashLoader_PRJ.Console.Commands
          {
             // The device goes to application mode before the argument is parsed, so an invalid
             // reset argument throws only after the mode switch.
-            FlashControlFacade.SwitchToApplicationMode(errorPrefix: "FLASH_LOADER::RESET>");
+            FlashControlFacade.SwitchToApplicationMode(callerInfo: "FLASH_LOADER::RESET>");
             // Passes everything from -RESET to the end of the list, so -RESET must be the last
             // flag with at most one value after it.
             int resetArg = GetResetCode(cmdLineArgs: cmdLineArgs.GetRange(index: cmdLineArgs.IndexOf(item: Name), count: cmdLineArgs.Count - cmdLineArgs.IndexOf(item: Name)));
-            FlashControlFacade.FlashControl.ResetDevice(code: resetArg);
+            FlashControlFacade.FlashControl.ResetDevice(resetCode: resetArg);
             _logger.Info(message: $"FLASH_LOADER::RESET> Reset Devive complete");
             status.ExitCode = ExitCode.Success;
          }

@@ -26,8 +26,8 @@ namespace FlashLoader_PRJ.Console.Commands
          Category = "FLASHLOADER COMMAND";
          Parameters = new List<CommandParameter>()
          {
-            new CommandParameter(name: "DeviceIdValue", helpText: "Device Id value (decimal only)", isArgument: false),
-            new CommandParameter(name: "Password", helpText: "Password for gain access writing device id", isArgument: false)
+            new CommandParameter(name: "DeviceIdValue", helpText: "Device Id value (decimal only)", optional: false),
+            new CommandParameter(name: "Password", helpText: "Password for gain access writing device id", optional: false)
          };
       }
       #region ICmdLineCommand Members
@@ -56,7 +56,7 @@ namespace FlashLoader_PRJ.Console.Commands
             {
                // A failed mode switch is handled separately so it reports FailedToEnterFlashMode
                // instead of ProgramError.
-               FlashControlFacade.SwitchToBootLoaderMode(errorPrefix: "FLASH_LOADER::SET_DEVICE_ID>");
+               FlashControlFacade.SwitchToBootLoaderMode(callerInfo: "FLASH_LOADER::SET_DEVICE_ID>");
             }
             catch (Exception exception)
             {
@@ -71,7 +71,7 @@ namespace FlashLoader_PRJ.Console.Commands
                // Authorization has to be set before SetDeviceId, because the write is meant to use
                // it.
                FlashControlFacade.FlashControl.Authorization = match.Groups[groupname: "Password"].Value;
-               FlashControlFacade.FlashControl.SetDeviceId(uniqueDeviceId: deviceId);
+               FlashControlFacade.FlashControl.SetDeviceId(deviceId: deviceId);
                // Reading back confirms the device actually stored the value; a difference is
                // reported as ProgramError rather than thrown.
                uint deviceIdReadback = FlashControlFacade.FlashControl.GetDeviceId();
