@@ -302,8 +302,10 @@ namespace Selrelix.SOLLALIO.EmbeddedORB
 			// The CRC is computed last, once header and payload are final. Changing the packet
 			// after this point would invalidate it.
 			eiopPacket.calculateCRC();
-			a_oCommInterface.send( eiopPacket );
+			// Stale reception state is dropped before the request goes out; after it, the reset
+			// could drop a reply that has already arrived.
 			a_oCommInterface.resetReceptionHandler( false );
+			a_oCommInterface.send( eiopPacket );
 		}
 
 		internal EIOP_DataPacket receiveEIOP_Packet ()

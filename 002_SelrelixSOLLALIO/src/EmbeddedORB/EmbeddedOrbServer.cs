@@ -387,9 +387,11 @@ namespace Selrelix.SOLLALIO.EmbeddedORB
                     throw new EmbeddedORBException("ORB Lock Time Out");
                 }
 
-                var args = new object[] { this, remoteORBAddress, locateInformation.RemoteObjectId };
-                // The stub type's first constructor must take (EmbeddedOrbServer, uint address,
-                // byte object id) in that order.
+                // Stubs talk through an EmbeddedORBClient on this server's link; the stub type's
+                // first constructor takes (client, uint address, byte object id), a traceable stub
+                // also the object identifier.
+                var client = new EmbeddedORBClient(_commInterface, _localAddress) { Timeout = _timeout, Retries = _retries, RetryLatencyTime = _retryLatentencyTime };
+                var args = stubObjectType.IsSubclassOf(typeof(TraceableRemoteStub)) ? new object[] { client, remoteORBAddress, locateInformation.RemoteObjectId, objectIdentifier } : new object[] { client, remoteORBAddress, locateInformation.RemoteObjectId };
                 result = (RemoteStub)stubObjectType.GetConstructors()[0].Invoke(args);
             }
             catch (Exception ex)

@@ -19,7 +19,8 @@ namespace Selrelix.SOLLALIO.EmbeddedORB.Communication.Sockets
         private void ConnectionServer_TcpConnectionEstablished(object sender, ConnectionChangedEventArgs e)
         {
             // Runs on the connection server's accept path, so the new socket starts receiving
-            // before it is registered in the dictionary.
+            // before it is registered in the dictionary; a request completed by then is queued
+            // on registration.
             RegisterOrbCommSocket(e.ConnectedClient);
         }
 
@@ -50,8 +51,9 @@ namespace Selrelix.SOLLALIO.EmbeddedORB.Communication.Sockets
                 // together can both pass it and push the list one past MaxPendingRequests.
                 lock (_lock)
                 {
-                    // add to the pending requests
-                    _pendingRequestList.Add((ORBCommSocket)sender);
+                    // add to the pending requests (once: RegisterOrbCommSocket may have queued it)
+                    if (!_pendingRequestList.Contains((ORBCommSocket)sender))
+                        _pendingRequestList.Add((ORBCommSocket)sender);
                     // Signal that the event handler is finished
                     // and that you are waiting for the next event.
                     _packetReceivedEvent.Set();
@@ -116,14 +118,18 @@ namespace Selrelix.SOLLALIO.EmbeddedORB.Communication.Sockets
             ORBCommSocket orbComSocket = new ORBCommSocket(tcpClient.Client);
             orbComSocket.ReadTimeout = ReadTimeout;
             orbComSocket.WriteTimeout = WriteTimeout;
-            orbComSocket.EiopPacketReceived += OrbComSocket_EiopPacketReceived;
-            orbComSocket.ConnectionNotAvailable += OrbComSocket_ConnectionNotAvailable;
             lock (_lock)
             {
+                orbComSocket.EiopPacketReceived += OrbComSocket_EiopPacketReceived;
+                orbComSocket.ConnectionNotAvailable += OrbComSocket_ConnectionNotAvailable;
                 _orbCommSocketDict.Add(orbComSocket, tcpClient);
                 // One pending slot per connected client: with 3 clients at most 3 requests wait,
                 // matching one outstanding request per client.
                 this.MaxPendingRequests = _orbCommSocketDict.Count;
+                // Reception started in the constructor: a request that completed before the
+                // handlers were attached is queued here.
+                if (orbComSocket.ReceivedEiopPacket != null)
+                    OrbComSocket_EiopPacketReceived(orbComSocket, System.EventArgs.Empty);
             }
         }
 
@@ -355,13 +361,13 @@ namespace Selrelix.SOLLALIO.EmbeddedORB.Communication.Sockets
             // is silently not sent.
             if (_actualSocket != null)
             {
-                _actualSocket.send(eiopPacket);
                 lock (_lock)
                 {
-                    // Removing the client only after the reply is sent frees its pending slot for
-                    // its next request.
+                    // The client's pending slot is freed before the reply is sent: its next
+                    // request may arrive as soon as the reply is out and would else be discarded.
                     _pendingRequestList.Remove(_actualSocket);
                 }
+                _actualSocket.send(eiopPacket);
             }
         }
 

@@ -275,13 +275,16 @@ namespace Selrelix.SOLLALIO.EmbeddedORB.Communication.Sockets
             {
                 Trace.WriteLine(GetType().Name + "." + MethodBase.GetCurrentMethod().Name +
                                 "SocketException occured " + socketException.Message);
-                // 10054 is the Winsock connection-reset code. The packet is resent once a new
-                // connection is established. Other socket errors end the send without rethrowing.
-                if (socketException.ErrorCode == 10054)
+                // 10054 is the Winsock connection-reset code, 10058 (shut down) what Mono reports
+                // once the peer has closed. The packet is resent once a new connection is
+                // established and receiving on it started. Other socket errors end the send
+                // without rethrowing.
+                if (socketException.ErrorCode == 10054 || socketException.ErrorCode == 10058)
                 {
                     Trace.WriteLine(GetType().Name + "." + MethodBase.GetCurrentMethod().Name +
                                     "SocketException occured " + socketException.Message);
                     EstablishTcpConnection();
+                    BeginReceive();
                     send(eiopPacket);
                 }
             }

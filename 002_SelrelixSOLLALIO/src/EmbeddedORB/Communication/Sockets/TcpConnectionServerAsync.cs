@@ -24,8 +24,8 @@ namespace Selrelix.SOLLALIO.EmbeddedORB.Communication.Sockets
             bool maxConnectionsReached = false;
             try
             {
-                // Once the listener has been stopped, EndAcceptTcpClient throws; that and the
-                // InvalidOperationException path end the accept chain.
+                // Once the listener has been stopped, EndAcceptTcpClient throws; that ends the
+                // accept chain.
                 tcpClient = listener.EndAcceptTcpClient(p_oStatus);
             }
             catch (SocketException socketException)
@@ -43,10 +43,11 @@ namespace Selrelix.SOLLALIO.EmbeddedORB.Communication.Sockets
                 }
                 StopListening(socketException.Message);
             }
-            catch (InvalidOperationException ioException)
+            catch (InvalidOperationException)
             {
-                maxConnectionsReached = true;
-                StopListening(ioException.Message);
+                // The listener was stopped (ObjectDisposedException is one): this accept chain ends
+                // here and must not stop a listener that has been started again since.
+                return;
             }
             if ((listener != null) && (tcpClient != null))
             {
