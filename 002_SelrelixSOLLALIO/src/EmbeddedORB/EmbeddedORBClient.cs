@@ -213,12 +213,13 @@ namespace Selrelix.SOLLALIO.EmbeddedORB
 						catch ( EIOP_Exception exc )
 						{
 							// An ORB-lock error reply is retried like a link error, with the same
-							// counter and pause.
+							// counter and pause; any other EIOP error ends the locate.
 							if ( exc.EIOP_ErrorCode == eEIOP_Error.eEIOP_ERROR_ORB_LOCK ) 
 							{
 								if ( l_iRetries == 0 ) throw exc; 
 								else if ( a_iRetryLatencyTime > 0 ) Thread.Sleep( a_iRetryLatencyTime ); 
 							}
+							else throw;
 						}
 						l_iRetries--;
 					} while ( (l_iRetries >= 0) );

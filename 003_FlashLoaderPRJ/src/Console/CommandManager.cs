@@ -195,6 +195,10 @@ namespace FlashLoader_PRJ.Console
             {
                 (orbComm as ORB_CommunicationSync).Synchronization = sollalioConnectionSetup.SyncCharsNbr;
             }
+            if (orbComm is ORB_CommunicationLatency)
+            {
+                (orbComm as ORB_CommunicationLatency).LatencyTime = sollalioConnectionSetup.LatencyTime;
+            }
 
             // The same timeout is used for both the interface timeout and the client timeout.
             EmbeddedORBClient sollalioClient = new EmbeddedORBClient(orbComm, sollalioConnectionSetup.LocalAddress)

@@ -38,9 +38,8 @@ namespace FlashLoader_PRJ.Console.Commands
       {
          if (cmdLineArgs.Contains("-LATENCY_TIME") == false)
          {
-            // Without the argument, SyncCharsNbr is forced to 0 while LatencyTime keeps whatever
-            // value the setup already holds.
-            FlashControlFacade.SollalioConnectionSetup.SyncCharsNbr = 0;
+            // Without the argument, LatencyTime falls back to 0.
+            FlashControlFacade.SollalioConnectionSetup.LatencyTime = 0;
             System.Diagnostics.Trace.WriteLine("FLASH_LOADER> "   + "-LATENCY_TIME argument not set. Use Default LatencyTime: "
                                             + FlashControlFacade.SollalioConnectionSetup.LatencyTime.ToString());
             status.ExitCode = ExitCode.Success;
