@@ -17,11 +17,11 @@ namespace Selrelix.SOLLALIO.GUI.CommChannels.Model
       get
       {
         List<string> availableDeviceNames = new List<string>();
-        // Enumerates the driver on every read. Each entry reads "Description [SerialNumber @
-        // LocationId]", e.g. "Dev [S1 @ 17]".
-        foreach (D2XX_DeviceInformation info in D2XX_Driver.listAvailableDevices())
+        // Enumerates the devices on every read, in the order of the list the "-usb" factory takes
+        // its index from. Each entry reads "Name [UniqueNumber]".
+        foreach (SerialPortUSB_Info info in SerialPortUSB.listAvailableDevices())
         {
-          availableDeviceNames.Add(info.Description + " [" + info.SerialNumber + " @ " + info.LocationId.ToString() + "]");
+          availableDeviceNames.Add(info.ToString());
         }
         return availableDeviceNames.ToArray();
       }

@@ -41,6 +41,8 @@ namespace Selrelix.SOLLALIO.GUI.CommChannels.View
                 _uiController.SetSerialPortName("", -1);
                 return;
             }else if (guiCB_SerialSelectPort.Items.Count >= 1) {
+                // A saved index past the end of today's list falls back to the first port.
+                if (index >= guiCB_SerialSelectPort.Items.Count) index = 0;
                 guiCB_SerialSelectPort.SelectedIndex = index;
             }
             if (index > -1) {
@@ -53,6 +55,7 @@ namespace Selrelix.SOLLALIO.GUI.CommChannels.View
 
         public void SetBautrateSelectedIndex(int index) {
             if (guiCB_SerialSelectBaudrate.Items.Count >= 1) {
+                if (index >= guiCB_SerialSelectBaudrate.Items.Count) index = 0;
                 guiCB_SerialSelectBaudrate.SelectedIndex = index;
             }
 

@@ -89,6 +89,8 @@ namespace Selrelix.SOLLALIO.GUI.CommChannels.View
     {
       if (guiCB_UsbSelectBaudrate.Items.Count >= 1)
       {
+        // A saved index past the end of today's list falls back to the first rate.
+        if (index >= guiCB_UsbSelectBaudrate.Items.Count) index = 0;
         guiCB_UsbSelectBaudrate.SelectedIndex = index;
 
       }

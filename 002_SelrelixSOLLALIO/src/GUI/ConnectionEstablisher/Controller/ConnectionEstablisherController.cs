@@ -93,7 +93,7 @@ namespace Selrelix.SOLLALIO.GUI.ConnectionEstablisher.Controller {
         }
 
         private List<Type> GetAvailableCommChannelUis() {
-            Type[] allTypes = Assembly.LoadFrom(Assembly.GetExecutingAssembly().ManifestModule.ToString()).GetTypes();
+            Type[] allTypes = Assembly.GetExecutingAssembly().GetTypes();
             List<Type> availableCommChannelUis = new List<Type>();
 
             // search for all classes that implement the "Selrelix.SOLLALIO.GUI.CommChannels.Controller.ICommChannelControler"

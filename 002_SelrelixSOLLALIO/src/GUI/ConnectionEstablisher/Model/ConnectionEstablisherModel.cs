@@ -85,6 +85,7 @@ namespace Selrelix.SOLLALIO.GUI.ConnectionEstablisher.Model {
         public void Disconnect() {
             if ( _orbCommObject != null) {
                 _orbCommObject.close();
+                _orbCommObject = null;
             }
             _connectionInfo = "No connection established";
             FireConnectionClosed();
