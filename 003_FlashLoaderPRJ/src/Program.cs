@@ -71,9 +71,16 @@ namespace FlashLoader_PRJ
             
 
             // Looks up the window carrying this process's main window title and hides it (0 is
-            // SW_HIDE) before the form opens.
-            IntPtr winHandle = FindWindow(null, Process.GetCurrentProcess().MainWindowTitle);
-            ShowWindow(winHandle, 0);
+            // SW_HIDE) before the form opens. Where user32 does not exist (Mono on Linux) there is
+            // no such window and the step is skipped.
+            try
+            {
+                IntPtr winHandle = FindWindow(null, Process.GetCurrentProcess().MainWindowTitle);
+                ShowWindow(winHandle, 0);
+            }
+            catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
+            {
+            }
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new FlashLoaderMain());

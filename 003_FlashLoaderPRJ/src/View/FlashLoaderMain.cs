@@ -181,6 +181,8 @@ namespace FlashLoader_PRJ.View
 				InterfaceTimeout = Properties.Settings.Default.SollalioCommunicationTimeOut,
 				Timeout = Properties.Settings.Default.SollalioCommunicationTimeOut
 			};
+			// detectDevice reads the timeout from its box, so the box starts with the ORB's value.
+			guiTSTB_Timeout.Text = a_oORB.Timeout.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			a_oFlashControl = new FlashControl(a_oORB);
 			a_oConnectionWindow = new ConnectionWindow();
 
@@ -543,6 +545,10 @@ namespace FlashLoader_PRJ.View
 		/// </summary>
 		private void MainForm_Load(object sender, EventArgs e)
 		{
+			// The default time values are read before any connection is opened, so every new
+			// connection below gets them.
+			ScanForDefaultValues();
+
 			// Get command line arguments
 			string[] l_asArgList = Environment.GetCommandLineArgs();
 			if (l_asArgList.Length > 1)
@@ -571,6 +577,7 @@ namespace FlashLoader_PRJ.View
 				{
 					a_oConnectionWindow.createCommandLineConnection(l_asArgList);
 					a_oORB.CommunicationInterface = a_oConnectionWindow.CommunicationInterface;
+					SetDefaultValues();
 				}
 				catch (Exception)
 				{
@@ -637,6 +644,13 @@ namespace FlashLoader_PRJ.View
 					// set new communication interface
 					a_oFlashControl.Mode = FlashControlMode.NoConnection;
 					a_oORB.CommunicationInterface = a_oConnectionWindow.CommunicationInterface;
+					SetDefaultValues();
+				}
+				else
+				{
+					// A failed connect closed the previous link, so it is not used any more.
+					a_oFlashControl.Mode = FlashControlMode.NoConnection;
+					a_oORB.CommunicationInterface = null;
 				}
 			}
 			catch (Exception ex)

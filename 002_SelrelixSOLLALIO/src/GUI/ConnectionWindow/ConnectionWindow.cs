@@ -55,6 +55,8 @@ namespace Selrelix.SOLLALIO.GUI.ConnectionWindow
             {
                 _connectionInformation = "no connection";
                 _orbCommunication.close();
+                // A connect that fails after this leaves no closed link behind.
+                _orbCommunication = null;
             }
         }
 
@@ -355,6 +357,11 @@ namespace Selrelix.SOLLALIO.GUI.ConnectionWindow
 
         private void ConnectionWindow_FormClosed(object sender, FormClosedEventArgs e)
         {
+            // Mono saves a value never assigned as empty text; assigning each to itself keeps it.
+            foreach (System.Configuration.SettingsPropertyValue l_oValue in ConnectionWindowSettings.Default.PropertyValues)
+            {
+                l_oValue.PropertyValue = l_oValue.PropertyValue;
+            }
             ConnectionWindowSettings.Default.Save();
         }
 
@@ -395,6 +402,15 @@ namespace Selrelix.SOLLALIO.GUI.ConnectionWindow
                 this.guiTB_IP_Address.DataBindings.Add("Text", ConnectionWindowSettings.Default, "IP_Address", true, DataSourceUpdateMode.OnPropertyChanged);
                 this.guiTB_Port.DataBindings.Add("Text", ConnectionWindowSettings.Default, "Port", true, DataSourceUpdateMode.OnPropertyChanged);
                 this.guiCB_UDP.DataBindings.Add("Checked", ConnectionWindowSettings.Default, "UDP", true, DataSourceUpdateMode.OnPropertyChanged);
+            }
+            else
+            {
+                // Refilling the lists above cleared their selections; they are read again from the
+                // settings.
+                foreach (ComboBox l_oList in new[] { guiCB_SerialSelectPort, guiCB_SerialSelectParity, guiCB_UsbSelectDevice, guiCB_UsbSelectParity })
+                {
+                    l_oList.DataBindings["SelectedIndex"].ReadValue();
+                }
             }
         }
 
