@@ -355,13 +355,13 @@ namespace Selrelix.SOLLALIO.EmbeddedORB.Communication.Sockets
             // is silently not sent.
             if (_actualSocket != null)
             {
-                _actualSocket.send(eiopPacket);
                 lock (_lock)
                 {
-                    // Removing the client only after the reply is sent frees its pending slot for
-                    // its next request.
+                    // The pending slot is freed before the reply goes out: a client may send its
+                    // next request as soon as it has the reply, and a full list discards it.
                     _pendingRequestList.Remove(_actualSocket);
                 }
+                _actualSocket.send(eiopPacket);
             }
         }
 
