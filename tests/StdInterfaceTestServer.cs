@@ -39,9 +39,6 @@ namespace FlashLoader.Tests
             _listener = new Thread(() => { while (!_stop) server.listen(); }) { IsBackground = true };
             _listener.Start();
             Client = new EmbeddedORBClient(ORB_CommunicationFactory.createTCP("127.0.0.1", port), 2) { Timeout = 3000 };
-            // A request sent before the server has registered the connection is not queued.
-            for (int wait = 0; !_serverComm.isOpen() && wait < 300; wait++)
-                Thread.Sleep(10);
         }
 
         public T Locate<T>(string name) where T : RemoteStub

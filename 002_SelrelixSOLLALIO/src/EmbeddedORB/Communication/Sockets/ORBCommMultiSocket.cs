@@ -124,6 +124,12 @@ namespace Selrelix.SOLLALIO.EmbeddedORB.Communication.Sockets
                 // One pending slot per connected client: with 3 clients at most 3 requests wait,
                 // matching one outstanding request per client.
                 this.MaxPendingRequests = _orbCommSocketDict.Count;
+                // A request that completed before the handler was attached, or while no slot
+                // existed yet, was not queued: queue it now.
+                if ((orbComSocket.ReceivedEiopPacket != null) && !_pendingRequestList.Contains(orbComSocket))
+                {
+                    OrbComSocket_EiopPacketReceived(orbComSocket, System.EventArgs.Empty);
+                }
             }
         }
 
