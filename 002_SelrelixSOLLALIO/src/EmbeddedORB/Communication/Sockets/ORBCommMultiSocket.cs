@@ -124,6 +124,12 @@ namespace Selrelix.SOLLALIO.EmbeddedORB.Communication.Sockets
                 // One pending slot per connected client: with 3 clients at most 3 requests wait,
                 // matching one outstanding request per client.
                 this.MaxPendingRequests = _orbCommSocketDict.Count;
+                // A request that completed before the handler was attached, or while no slot
+                // existed yet, was not queued: queue it now.
+                if ((orbComSocket.ReceivedEiopPacket != null) && !_pendingRequestList.Contains(orbComSocket))
+                {
+                    OrbComSocket_EiopPacketReceived(orbComSocket, System.EventArgs.Empty);
+                }
             }
         }
 
@@ -355,13 +361,13 @@ namespace Selrelix.SOLLALIO.EmbeddedORB.Communication.Sockets
             // is silently not sent.
             if (_actualSocket != null)
             {
-                _actualSocket.send(eiopPacket);
                 lock (_lock)
                 {
-                    // Removing the client only after the reply is sent frees its pending slot for
-                    // its next request.
+                    // The pending slot is freed before the reply goes out: a client may send its
+                    // next request as soon as it has the reply, and a full list discards it.
                     _pendingRequestList.Remove(_actualSocket);
                 }
+                _actualSocket.send(eiopPacket);
             }
         }
 
