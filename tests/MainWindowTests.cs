@@ -283,6 +283,11 @@ namespace FlashLoader.Tests
         {
             MainWindow.With(w =>
             {
+                // Mono sizes a toolbar text box to its text: the empty prefix box keeps a width a
+                // user can click into, and the toolbar still shows its last button.
+                Assert.Equal(40, w.Get<ToolStripTextBox>("guiTSTB_LocationPrefix").Width);
+                Assert.Equal(ToolStripItemPlacement.Main, w.Get<ToolStripButton>("guiTSB_DeviceId").Placement);
+                Assert.True(w.Get<ToolStripButton>("guiTSB_DeviceId").Bounds.X > 200);
                 // The stand-in serves "Lab::FlashControl": without the prefix nothing is found.
                 w.Detect("Unknown");
                 w.Type("guiTSTB_LocationPrefix", "Lab");

@@ -436,6 +436,7 @@ namespace FlashLoader_PRJ.View
 			this.guiTSTB_LocationPrefix.Font = new System.Drawing.Font("Segoe UI", 9F);
 			this.guiTSTB_LocationPrefix.Name = "guiTSTB_LocationPrefix";
 			this.guiTSTB_LocationPrefix.Size = new System.Drawing.Size(50, 25);
+			this.guiTSTB_LocationPrefix.TextBox.MinimumSize = new System.Drawing.Size(40, 0);
 			this.guiTSTB_LocationPrefix.ToolTipText = "Location Prefix";
 			this.guiTSTB_LocationPrefix.TextChanged += new System.EventHandler(this.guiTSTB_LocationPrefix_TextChanged);
 			// 
