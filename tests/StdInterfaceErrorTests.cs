@@ -17,6 +17,7 @@ using Xunit;
 namespace FlashLoader.Tests
 {
     /// <summary>Tracing of the traceable stubs and the error paths of the remote interfaces.</summary>
+    [Collection("StdInterface")]
     public class StdInterfaceErrorTests
     {
         private static T Failing<T>() where T : class

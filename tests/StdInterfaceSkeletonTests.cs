@@ -19,6 +19,7 @@ namespace FlashLoader.Tests
     /// The ten interfaces with a skeleton: property write and read and method calls through the
     /// Stub and the TraceableStub reach the skeleton and the IEao implementation over loopback TCP.
     /// </summary>
+    [Collection("StdInterface")]
     public class StdInterfaceSkeletonTests
     {
         private static StdInterfaceTestServer Serve(RemoteSkeleton skeleton, string name)

@@ -16,6 +16,7 @@ namespace FlashLoader.Tests
     /// The seven interfaces with client stubs only: a WireSkeleton plays the device and checks
     /// the function code and the arguments on the wire; the stubs read its answers back.
     /// </summary>
+    [Collection("StdInterface")]
     public class StdInterfaceWireTests
     {
         private sealed class DeviceLink : IDisposable
