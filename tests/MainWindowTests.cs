@@ -80,8 +80,8 @@ namespace FlashLoader.Tests
         /// <summary>Clicks and waits until the job ended and the toolbar is back.</summary>
         public void Run(string name, int timeoutMs = 20000)
         {
+            // A job that fails at once may already be over when Click returns: only its end is awaited.
             Click(name);
-            Assert.False(Toolbar.Enabled, name + " did not start");
             try { WindowUi.WaitFor(() => Toolbar.Enabled, name + " to end", timeoutMs); }
             catch (TimeoutException e) { throw new TimeoutException(e.Message + "; messages: " + string.Join(" | ", Messages)); }
         }
