@@ -126,10 +126,12 @@ namespace Selrelix.SOLLALIO.EmbeddedORB.Communication.Sockets
                 // One pending slot per connected client: with 3 clients at most 3 requests wait,
                 // matching one outstanding request per client.
                 this.MaxPendingRequests = _orbCommSocketDict.Count;
-                // Reception started in the constructor: a request that completed before the
-                // handlers were attached is queued here.
-                if (orbComSocket.ReceivedEiopPacket != null)
+                // A request that completed before the handler was attached, or while no slot
+                // existed yet, was not queued: queue it now.
+                if ((orbComSocket.ReceivedEiopPacket != null) && !_pendingRequestList.Contains(orbComSocket))
+                {
                     OrbComSocket_EiopPacketReceived(orbComSocket, System.EventArgs.Empty);
+                }
             }
         }
 
@@ -363,8 +365,8 @@ namespace Selrelix.SOLLALIO.EmbeddedORB.Communication.Sockets
             {
                 lock (_lock)
                 {
-                    // The client's pending slot is freed before the reply is sent: its next
-                    // request may arrive as soon as the reply is out and would else be discarded.
+                    // The pending slot is freed before the reply goes out: a client may send its
+                    // next request as soon as it has the reply, and a full list discards it.
                     _pendingRequestList.Remove(_actualSocket);
                 }
                 _actualSocket.send(eiopPacket);
