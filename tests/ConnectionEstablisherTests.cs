@@ -91,15 +91,6 @@ namespace FlashLoader.Tests
             Find<Button>(view, "gui_BT_Connect").PerformClick();
         }
 
-        private static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
-
         [Fact]
         public void TcpChannelConnectsAndADeadPortFails()
         {
@@ -118,7 +109,7 @@ namespace FlashLoader.Tests
                     Assert.True(server.AcceptTcpClientAsync().Wait(5000), "the server saw no connection");
                     Assert.True(controller.CommunicationInterface.isOpen());
 
-                    ChooseTcp(view, FreePort().ToString(), udp: false);
+                    ChooseTcp(view, WindowUi.FreePort().ToString(), udp: false);
                     Assert.Equal("connection failed", Status(view));
                     Assert.Null(controller.CommunicationInterface);
 

@@ -22,10 +22,7 @@ namespace FlashLoader.Tests
 
         public FlashLoaderCommandTests()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            _port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
+            _port = WindowUi.FreePort();
             _device = new DeviceStandIn.DeviceStandIn("Test Device", "secret", "");
             _device.Start(_port);
         }
@@ -150,10 +147,7 @@ namespace FlashLoader.Tests
         public void ConnectionOptionsReachAPrefixedDevice()
         {
             var prefixed = new DeviceStandIn.DeviceStandIn("Sub Device", "secret", "SUB");
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
+            int port = WindowUi.FreePort();
             prefixed.Start(port);
             try
             {

@@ -38,7 +38,7 @@ namespace FlashLoader.Tests
 
         public TestOrbServer(uint address, string identification, bool sync = false, int maxConnections = 2, int port = 0, bool loop = true)
         {
-            Port = port == 0 ? FreePort() : port;
+            Port = port == 0 ? WindowUi.FreePort() : port;
             var endpoint = new IPEndPoint(IPAddress.Loopback, Port);
             Link = new ORBCommMultiSocket(sync ? (ITcpConnectionServer)new TcpConnectionServerSync(endpoint, maxConnections) : new TcpConnectionServerAsync(endpoint, maxConnections));
             Server = new EmbeddedOrbServer(Link, address, identification,
@@ -63,15 +63,6 @@ namespace FlashLoader.Tests
         {
             Stop();
             Link.close();
-        }
-
-        public static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
         }
 
         /// <summary>Polls a condition for up to two seconds.</summary>

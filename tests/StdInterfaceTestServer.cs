@@ -30,10 +30,7 @@ namespace FlashLoader.Tests
 
         public StdInterfaceTestServer(params RemoteObjectItem[] objects)
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            int port = WindowUi.FreePort();
             _serverComm = new ORBCommMultiSocket(new TcpConnectionServerAsync(new IPEndPoint(IPAddress.Loopback, port), 2));
             var server = new EmbeddedOrbServer(_serverComm, ServerAddress, "StdInterfaceTest", objects.ToList(), 100) { Timeout = 100 };
             _listener = new Thread(() => { while (!_stop) server.listen(); }) { IsBackground = true };
