@@ -25,14 +25,20 @@ namespace FlashLoader.Tests
         /// <summary>Answers the program's confirmation box with OK once it shows.</summary>
         private static void ConfirmNextMessageBox() => WindowUi.OnDialog<Form>(box => WindowUi.Press(box, "OK"), "MessageBoxForm");
 
-        /// <summary>Chooses a file in the open-file dialog once it shows.</summary>
+        /// <summary>
+        /// Chooses a file in the open-file dialog once it shows: first its folder, as a user does,
+        /// since Mono's dialog refuses any file while it shows a remembered folder that is gone.
+        /// </summary>
         private static void ChooseFile(string path)
         {
             WindowUi.OnDialog<Form>(dialog =>
             {
                 var name = WindowUi.All(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
-                name.Text = path;
-                WindowUi.Press(dialog, "Open");
+                foreach (var step in new[] { Path.GetDirectoryName(path), path })
+                {
+                    name.Text = step;
+                    WindowUi.Press(dialog, "Open");
+                }
             }, "DialogForm");
         }
 
