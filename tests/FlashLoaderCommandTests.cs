@@ -41,9 +41,9 @@ namespace FlashLoader.Tests
         }
 
         /// <summary>Writes a .bta file through the program's own ApplicationFile.</summary>
-        private static string BtaFile(byte type, string build, int packets)
+        internal static string BtaFile(byte type, string build, int packets, string name = "TestApp", string version = "1.2")
         {
-            var file = new ApplicationFile { ApplicationName = "TestApp", ApplicationType = type, ApplicationVersion = "1.2", ApplicationBuildNr = build };
+            var file = new ApplicationFile { ApplicationName = name, ApplicationType = type, ApplicationVersion = version, ApplicationBuildNr = build };
             for (int i = 0; i < packets; i++)
                 file.ApplicationDataPackets.Add(Enumerable.Range(0, 118).Select(b => (byte)(b + i)).ToArray());
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".bta");

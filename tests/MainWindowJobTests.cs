@@ -63,7 +63,7 @@ namespace FlashLoader.Tests
         [Fact]
         public void WriteApplicationFromDiskThenStartApplicationAndBootLoader()
         {
-            string good = MainWindow.BtaFile("New App", 0x4C, 3), foreign = MainWindow.BtaFile("Other App", 0x4B, 1);
+            string good = FlashLoaderCommandTests.BtaFile(0x4C, "42", 3, "New App", "2.1"), foreign = FlashLoaderCommandTests.BtaFile(0x4B, "42", 1, "Other App", "2.1");
             try
             {
                 MainWindow.With(w =>

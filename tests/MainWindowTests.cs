@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using FlashLoader_PRJ.Util.Data.ApplicationFile;
 using FlashLoader_PRJ.View;
 using Selrelix.SOLLALIO.EmbeddedORB.Communication.USB;
 using Selrelix.SOLLALIO.GUI.ConnectionWindow;
@@ -101,16 +100,6 @@ namespace FlashLoader.Tests
         {
             Run("guiTSB_DetectDevice");
             Assert.True("TARGET : " + mode == Mode, Mode + "; messages: " + string.Join(" | ", Messages));
-        }
-
-        /// <summary>Writes a .bta file as ApplicationFile.saveFile does.</summary>
-        public static string BtaFile(string name, byte type, int packets)
-        {
-            var file = new ApplicationFile { ApplicationName = name, ApplicationType = type, ApplicationVersion = "2.1", ApplicationBuildNr = "42" };
-            for (int i = 0; i < packets; i++) file.ApplicationDataPackets.Add(Enumerable.Repeat((byte)(i + 1), 118).ToArray());
-            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".bta");
-            file.saveFile(path);
-            return path;
         }
     }
 
