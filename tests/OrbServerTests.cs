@@ -168,6 +168,7 @@ namespace FlashLoader.Tests
             Assert.Equal("First", client.hello(0x10).a_osIdentification);
 
             server.Dispose();
+            Assert.ThrowsAny<Exception>(() => client.hello(0x10));
             using (var restarted = new TestOrbServer(0x10, "Second", port: server.Port))
             {
                 Assert.Equal("Second", client.hello(0x10).a_osIdentification);

@@ -288,6 +288,13 @@ namespace Selrelix.SOLLALIO.EmbeddedORB.Communication.Sockets
                     send(eiopPacket);
                 }
             }
+            catch (ObjectDisposedException) when (_reconnectRetries > 0)
+            {
+                // A failed reconnect left the socket closed: connect again the same way.
+                EstablishTcpConnection();
+                BeginReceive();
+                send(eiopPacket);
+            }
         }
 
         #endregion
