@@ -152,15 +152,14 @@ namespace Selrelix.SOLLALIO.EmbeddedORB.Communication
             if (deviceInformation != null)
             {
                 orbComm = createUSB(deviceInformation, baudRate, parity);
-                // Compares exact runtime types, so a subclass of these types does not get the
-                // latency or sync value. Because createUSB returns ORBCommUSB, these branches run
-                // only if that is exactly one of these types.
-                if (orbComm.GetType() == typeof(ORB_CommunicationLatency))
+                // Checks the runtime type, so any link implementing these interfaces gets the
+                // latency or sync value; the ORBCommUSB that createUSB returns implements both.
+                if (orbComm is ORB_CommunicationLatency)
                 {
                     ((ORB_CommunicationLatency)(orbComm)).LatencyTime = latencyTime;
                 }
 
-                if (orbComm.GetType() == typeof(ORB_CommunicationSync))
+                if (orbComm is ORB_CommunicationSync)
                 {
                     ((ORB_CommunicationSync)(orbComm)).Synchronization = synchronization;
                 }
@@ -187,12 +186,12 @@ namespace Selrelix.SOLLALIO.EmbeddedORB.Communication
             if (deviceInformation != null)
             {
                 orbComm = createUSB(deviceInformation, baudRate);
-                if (orbComm.GetType() == typeof(ORB_CommunicationLatency))
+                if (orbComm is ORB_CommunicationLatency)
                 {
                     ((ORB_CommunicationLatency)(orbComm)).LatencyTime = latencyTime;
                 }
 
-                if (orbComm.GetType() == typeof(ORB_CommunicationSync))
+                if (orbComm is ORB_CommunicationSync)
                 {
                     ((ORB_CommunicationSync)(orbComm)).Synchronization = synchronization;
                 }
