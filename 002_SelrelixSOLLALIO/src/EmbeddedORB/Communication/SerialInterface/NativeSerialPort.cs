@@ -354,6 +354,7 @@ namespace Selrelix.SOLLALIO.EmbeddedORB.Communication.SerialInterface
 				// The error code is read right after the failing call, before any other API call
 				// can overwrite it.
 				uint ret = GetLastError();
+				close();
                 throw new ApplicationException("Comm Port Can Not Be Configured" + ret.ToString());
             }
 		}
@@ -417,7 +418,9 @@ namespace Selrelix.SOLLALIO.EmbeddedORB.Communication.SerialInterface
 			int bytesWritten = 0;
 			NativeSerialPort.OVERLAPPED ov = new NativeSerialPort.OVERLAPPED(); 
 			// Blocks until the bytes are written or the per-byte write timeout runs out.
-			NativeSerialPort.WriteFile(_handle, writeBytes, writeBytes.Length, ref bytesWritten, ref ov);
+			if (!NativeSerialPort.WriteFile(_handle, writeBytes, writeBytes.Length, ref bytesWritten, ref ov)
+				|| bytesWritten != writeBytes.Length)
+				throw new ApplicationException("Comm Port Write Failed");
 		}
 
 		#endregion
