@@ -104,18 +104,8 @@ namespace Selrelix.SOLLALIO.EmbeddedORB.Communication.Sockets
                 Trace.WriteLine(GetType().Name + "::" + MethodBase.GetCurrentMethod().Name + "\tSocketError == " +
                                 Enum.GetName(typeof(SocketError), socketException.ErrorCode) + "\t" + 
                                 socketException);
-                SocketError socketError = (SocketError)socketException.ErrorCode;
-                if (socketError == SocketError.TooManyOpenSockets ||
-                    socketError == SocketError.Interrupted ||
-                    socketError == SocketError.ConnectionAborted ||
-                    socketError == SocketError.ConnectionReset ||
-                    socketError == SocketError.Disconnecting)
-                {
-                }
-                else
-                {
-                    throw;
-                }
+                // Every socket error ends reception on this connection; a throw here, on the
+                // callback thread, would end the process.
             }
             catch (ObjectDisposedException objectDisposedException)
             {
@@ -123,8 +113,7 @@ namespace Selrelix.SOLLALIO.EmbeddedORB.Communication.Sockets
                     objectDisposedException);
             }
             // Reception keeps going while the connection works; otherwise the handler is reset and
-            // any waiter in receive is woken, and that waiter then gets the last stored packet,
-            // not a timeout.
+            // any waiter in receive is woken, and that waiter then gets a timeout exception.
             if (restartAsyncRequest)
             {
                 //Restart reception
@@ -133,6 +122,7 @@ namespace Selrelix.SOLLALIO.EmbeddedORB.Communication.Sockets
             else
             {
                 _receptionHandler.reset();
+                _connectionLost = true;
                 _packetReceivedEvent.Set();
                 RiseConnectionNotAvailable();
             }
@@ -205,7 +195,7 @@ namespace Selrelix.SOLLALIO.EmbeddedORB.Communication.Sockets
 
         public EIOP_DataPacket receive(int timeout)
         {
-            if (_packetReceivedEvent.WaitOne(timeout, false) == true)
+            if (_packetReceivedEvent.WaitOne(timeout, false) == true && !_connectionLost)
             {
                 // Returns the most recent packet; if two packets complete before the wait, the
                 // first is overwritten.
@@ -241,5 +231,6 @@ namespace Selrelix.SOLLALIO.EmbeddedORB.Communication.Sockets
         private readonly byte[] _receivedByte = new byte[1];
         private EIOP_DataPacket _receivedPacket;
         private readonly AutoResetEvent _packetReceivedEvent = new AutoResetEvent(false);
+        private volatile bool _connectionLost;
     }
 }
