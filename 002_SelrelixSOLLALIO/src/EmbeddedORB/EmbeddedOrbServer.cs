@@ -686,7 +686,12 @@ namespace Selrelix.SOLLALIO.EmbeddedORB
 
                 try
                 {
-                    return bridgingORB.CommunicationInterface.receive(bridgingORB.Timeout);
+                    EIOP_DataPacket response = bridgingORB.CommunicationInterface.receive(bridgingORB.Timeout);
+                    if (!response.checkCRC())
+                    {
+                        throw new ORBCommException("CRC error");
+                    }
+                    return response;
                 }
                 catch (Exception ex)
                 {
