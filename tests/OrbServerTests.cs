@@ -6,6 +6,7 @@ using System.Threading;
 using Selrelix.SOLLALIO.EmbeddedORB;
 using Selrelix.SOLLALIO.EmbeddedORB.Communication;
 using Selrelix.SOLLALIO.EmbeddedORB.Communication.Sockets;
+using Selrelix.SOLLALIO.EmbeddedORB.EIOP;
 using SOLLALIO.StdInterface.Temperature;
 using Xunit;
 
@@ -70,6 +71,40 @@ namespace FlashLoader.Tests
         {
             for (int i = 0; i < 200 && !condition(); i++) Thread.Sleep(10);
             return condition();
+        }
+    }
+
+    /// <summary>A link that loses the reply of one receive and fails one send, both counted from 1.</summary>
+    internal sealed class LossyLink : ORB_Communication
+    {
+        private readonly ORB_Communication _link;
+        private readonly int _lostReceive, _failedSend;
+        private int _receives, _sends;
+
+        public LossyLink(ORB_Communication link, int lostReceive, int failedSend)
+        {
+            _link = link;
+            _lostReceive = lostReceive;
+            _failedSend = failedSend;
+        }
+
+        public int ReadTimeout { get { return _link.ReadTimeout; } set { _link.ReadTimeout = value; } }
+        public int WriteTimeout { get { return _link.WriteTimeout; } set { _link.WriteTimeout = value; } }
+        public bool isOpen() { return _link.isOpen(); }
+        public void close() { _link.close(); }
+        public void resetReceptionHandler(bool forceReset) { _link.resetReceptionHandler(forceReset); }
+
+        public EIOP_DataPacket receive(int timeout)
+        {
+            var packet = _link.receive(timeout);
+            if (++_receives == _lostReceive) throw new ORBCommunicationTimeoutException();
+            return packet;
+        }
+
+        public void send(EIOP_DataPacket eiopPacket)
+        {
+            if (++_sends == _failedSend) throw new SocketException((int)SocketError.ConnectionReset);
+            _link.send(eiopPacket);
         }
     }
 
@@ -174,6 +209,28 @@ namespace FlashLoader.Tests
                 Assert.Equal("Second", client.hello(0x10).a_osIdentification);
                 Assert.Equal(21.5f, ((TemperatureStub)client.locate(0x10, "Temperature", typeof(TemperatureStub))).AvgTemperature);
                 link.close();
+            }
+        }
+
+        [Fact]
+        public void StubReceivesTheReplyToAResendThatNeededASecondAttempt()
+        {
+            using (var server = new TestOrbServer(0x10, "Device"))
+            {
+                // Locate is send 1 and receive 1; the read's reply (receive 2) is lost, and of the
+                // resend only the second attempt (send 4) goes out, using up the last retry.
+                Func<EmbeddedORBClient> connect = () => new EmbeddedORBClient(new LossyLink(ORB_CommunicationFactory.createTCP("127.0.0.1", server.Port), 2, 3), 1) { Timeout = 2000, Retries = 1 };
+                var client = connect();
+                Assert.Equal(21.5f, ((TemperatureStub)client.locate(0x10, "Temperature", typeof(TemperatureStub))).AvgTemperature);
+                client.CommunicationInterface.close();
+
+                client = connect();
+                var traceable = (TemperatureTraceableStub)client.locate(0x10, "Temperature", typeof(TemperatureTraceableStub));
+                var trace = new TraceList();
+                traceable.AttachStubTraceLogger(trace);
+                Assert.Equal(21.5f, traceable.AvgTemperature);
+                Assert.IsType<ORBCommException>(Assert.Single(Assert.Single(trace).Exceptions));
+                client.CommunicationInterface.close();
             }
         }
 

@@ -181,6 +181,7 @@ namespace Selrelix.SOLLALIO.EmbeddedORB
                             // a_oRequestedPacket is still set. Failures during the resend also use
                             // it up.
                             sendDataRequest(a_oRequestedPacket);
+                            if (a_iRetries == 0) continue;
                         }
                         else
                         {
@@ -847,6 +848,7 @@ namespace Selrelix.SOLLALIO.EmbeddedORB
                             // failures during it are not added to exceptionsList. It still spends
                             // the shared retry budget.
                             sendDataRequest(a_oRequestedPacket); // resend request
+                            if (a_iRetries == 0) continue;
                         }
                         else
                         {
