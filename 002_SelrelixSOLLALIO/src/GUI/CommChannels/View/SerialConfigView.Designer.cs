@@ -20,10 +20,16 @@ namespace Selrelix.SOLLALIO.GUI.CommChannels.View
         public string ChannelName { get { return "Serial Port"; }}
 
         private void guiCB_SerialSelectPort_SelectedIndexChanged(object sender, EventArgs e) {
+            if (guiCB_SerialSelectPort.SelectedItem == null) {
+                return;
+            }
             _uiController.SetSerialPortName(guiCB_SerialSelectPort.SelectedItem.ToString(), guiCB_SerialSelectPort.SelectedIndex);
         }
 
         private void guiCB_SerialSelectBaudrate_SelectedIndexChanged(object sender, EventArgs e) {
+            if (guiCB_SerialSelectBaudrate.SelectedItem == null) {
+                return;
+            }
             _uiController.SetBautrate(Int32.Parse(guiCB_SerialSelectBaudrate.SelectedItem.ToString()), guiCB_SerialSelectBaudrate.SelectedIndex);
         }
 
