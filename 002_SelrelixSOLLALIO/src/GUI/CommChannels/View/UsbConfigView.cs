@@ -129,12 +129,12 @@ namespace Selrelix.SOLLALIO.GUI.CommChannels.View
     /// </summary>
     private void guiCB_UsbSelectDevice_SelectedIndexChanged(object sender, EventArgs e)
     {
-      _controler.SetUsbDevice(guiCB_UsbSelectDevice.SelectedItem.ToString(), guiCB_UsbSelectDevice.SelectedIndex);
+      _controler.SetUsbDevice(guiCB_UsbSelectDevice.SelectedItem == null ? string.Empty : guiCB_UsbSelectDevice.SelectedItem.ToString(), guiCB_UsbSelectDevice.SelectedIndex);
     }
 
     private void guiCB_UsbSelectBaudrate_SelectedIndexChanged(object sender, EventArgs e)
     {
-      _controler.SetBautrate(int.Parse(guiCB_UsbSelectBaudrate.SelectedItem.ToString()), guiCB_UsbSelectBaudrate.SelectedIndex);
+      _controler.SetBautrate(guiCB_UsbSelectBaudrate.SelectedItem == null ? 0 : int.Parse(guiCB_UsbSelectBaudrate.SelectedItem.ToString()), guiCB_UsbSelectBaudrate.SelectedIndex);
     }
 
     #region Fields
