@@ -217,12 +217,15 @@ namespace Selrelix.DormeNexGuiFSiMX6WEC2013.GUI.Server.TcpCommunicationSummary
 
 				// The list is rebuilt from the dictionary each time, so its order follows
 				// dictionary enumeration and not connection time.
-				foreach (KeyValuePair<Socket, string> pair in _connectionDict)
+				lock (_connectionDict)
 				{
-					gui_LBX_TcpConnections.Items.Add(pair.Value);
-				}
+					foreach (KeyValuePair<Socket, string> pair in _connectionDict)
+					{
+						gui_LBX_TcpConnections.Items.Add(pair.Value);
+					}
 
-				gui_LB_Nbr_Connections.Text = _connectionDict.Count.ToString();
+					gui_LB_Nbr_Connections.Text = _connectionDict.Count.ToString();
+				}
 				gui_LBX_TcpConnections.Update();
 			}
 		}
