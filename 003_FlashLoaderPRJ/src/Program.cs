@@ -63,9 +63,9 @@ namespace FlashLoader_PRJ
                     System.Console.WriteLine(ex1);
                 }
 
-                // An exception escaping the command processor still ends with exit code 0 after it
-                // is printed.
-                return 0;
+                // An exception escaping the command processor is printed and ends with ProgramError,
+                // as one inside it does.
+                return (int)ExitCode.ProgramError;
             }
 
             
