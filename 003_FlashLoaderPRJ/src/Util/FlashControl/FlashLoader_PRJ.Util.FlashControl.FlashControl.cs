@@ -486,6 +486,7 @@ namespace FlashLoader_PRJ.Util.FlashControl
             _systemAccess.reset(1);
             await Task.Delay(2000);
 
+            bool restarted = false;
             do
             {
                 try
@@ -494,11 +495,11 @@ namespace FlashLoader_PRJ.Util.FlashControl
                     await Task.Run(() => bootLoaderOrbInfo = _orbClient.hello(_remoteAddress, _locationPrefix));
                     _logger.Trace($"StartBootLoaderAsync(.) Post Reset(1) OrbClient.hello(.) Response => Identification: " + bootLoaderOrbInfo.a_osIdentification + "Address: " + bootLoaderOrbInfo.a_uiAddress.ToString());
                     // A changed identification means the device has restarted. Forcing flash mode
-                    // then holds it in the boot loader. This call can throw, and that exception is
-                    // not caught by the loop's handler.
+                    // after the loop then holds it in the boot loader; its failure reaches the
+                    // caller, as the loop's handler does not catch it.
                     if (!bootLoaderOrbInfo.a_osIdentification.Equals(orbInformation.a_osIdentification))
                     {
-                        await ForceFlashModeAsync(this._remoteAddress, timeout);
+                        restarted = true;
                         break;
                     }
 
@@ -508,6 +509,11 @@ namespace FlashLoader_PRJ.Util.FlashControl
                     _logger.Error($"StartBootLoaderAsync(.) Post Reset(1) _orbClient.hello Exception => " + ex.Message);
                 }
             } while ((Environment.TickCount & Int32.MaxValue) < timeOut);
+
+            if (restarted)
+            {
+                await ForceFlashModeAsync(this._remoteAddress, timeout);
+            }
         }
 
         public void StartBootLoader(int timeout)
