@@ -166,7 +166,8 @@ namespace Selrelix.SOLLALIO.EmbeddedORB.Communication.Sockets
                     default:
                         Trace.WriteLine(DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToLongTimeString() +
                                         "ORBCommSocket.ReadCallback unhandled Exception" + socketException.Message);
-                        throw;
+                        // Any other socket error also ends reception on this connection.
+                        break;
                 }
             }
             catch (ObjectDisposedException)
