@@ -206,8 +206,20 @@ namespace FlashLoader.Tests
             Assert.ThrowsAny<Exception>(() => client.hello(0x10));
             using (var restarted = new TestOrbServer(0x10, "Second", port: server.Port))
             {
+                TcpClient accepted = null;
+                restarted.Link.TcpConnectionServer.TcpConnectionEstablished += (s, e) => accepted = e.ConnectedClient;
                 Assert.Equal("Second", client.hello(0x10).a_osIdentification);
                 Assert.Equal(21.5f, ((TemperatureStub)client.locate(0x10, "Temperature", typeof(TemperatureStub))).AvgTemperature);
+
+                // The server resets the connection while a receive is pending on it: the next
+                // request goes out on a new connection and its reply arrives, without a retry.
+                client.Retries = 0;
+                for (int i = 0; i < 5; i++)
+                {
+                    accepted.Client.LingerState = new LingerOption(true, 0);
+                    accepted.Client.Close();
+                    Assert.Equal("Second", client.hello(0x10).a_osIdentification);
+                }
                 link.close();
             }
         }

@@ -57,6 +57,11 @@ namespace Selrelix.SOLLALIO.EmbeddedORB.Communication.Sockets
         private Socket _socket;
         private int _readTimeOutBackup;
         private int _writeTimeOutBackup;
+        /// <summary>
+        /// Taken by a send and by the reception callback before either replaces the lost socket, so
+        /// only the first of them reconnects.
+        /// </summary>
+        private readonly object _reconnectLock = new object();
 
         protected PacketReceptionHandler ReceptionHandler = new PacketReceptionHandler();
         /// <summary>
@@ -78,8 +83,9 @@ namespace Selrelix.SOLLALIO.EmbeddedORB.Communication.Sockets
             bool triggerConnectionNotAvailable = false;
             try
             {
-                // Only one receive is pending at a time; ReadCallback re-arms it.
-                _socket.BeginReceive(ReceivedByte, 0, 1, SocketFlags.None, ReadCallback, this);
+                // Only one receive is pending at a time; ReadCallback re-arms it. The socket is its
+                // state, so a callback can tell a socket that a reconnect has since replaced.
+                _socket.BeginReceive(ReceivedByte, 0, 1, SocketFlags.None, ReadCallback, _socket);
             }
             catch (SocketException socketException)
             {
@@ -123,12 +129,19 @@ namespace Selrelix.SOLLALIO.EmbeddedORB.Communication.Sockets
 
         protected void ReadCallback(IAsyncResult asyncResult)
         {
+            // A receive on a socket that a reconnect closed ends there: the new socket has its own.
+            Socket socket = (Socket)asyncResult.AsyncState;
+            if (socket != _socket)
+            {
+                return;
+            }
+
             bool beginReceive = false;
             try
             {
                 // A return of 0 means the peer closed the connection. beginReceive then stays
                 // false, and reception stops with the handler reset.
-                if (_socket.EndReceive(asyncResult) > 0)
+                if (socket.EndReceive(asyncResult) > 0)
                 {
 
                     ReceptionHandler.receiveByte(ReceivedByte[0]);
@@ -153,7 +166,15 @@ namespace Selrelix.SOLLALIO.EmbeddedORB.Communication.Sockets
                 switch ((SocketError)socketException.ErrorCode)
                 {
                     case SocketError.ConnectionReset:
-                        EstablishTcpConnection();
+                        lock (_reconnectLock)
+                        {
+                            // A send that met the reset first has reconnected and receives already.
+                            if (socket != _socket)
+                            {
+                                return;
+                            }
+                            EstablishTcpConnection();
+                        }
                         beginReceive = true;
                         break;
 
@@ -174,14 +195,22 @@ namespace Selrelix.SOLLALIO.EmbeddedORB.Communication.Sockets
             {
             }
 
-            // Any outcome other than a re-arm releases a waiting receive and reports the
-            // connection as lost.
+            // Any outcome other than a re-arm, on the current socket, releases a waiting receive
+            // and reports the connection as lost.
             if (beginReceive)
             {
                 BeginReceive();
             }
             else
             {
+                lock (_reconnectLock)
+                {
+                    // Closed by a reconnect, not lost: the new socket has its own receive.
+                    if (socket != _socket)
+                    {
+                        return;
+                    }
+                }
                 ReceptionHandler.reset();
                 PacketReceivedEvent.Set();
                 RiseConnectionNotAvailable();
@@ -268,9 +297,10 @@ namespace Selrelix.SOLLALIO.EmbeddedORB.Communication.Sockets
 
         public void send(EIOP_DataPacket eiopPacket)
         {
+            Socket socket = _socket;
             try
             {
-                _socket.Send(eiopPacket.PacketStream);
+                socket.Send(eiopPacket.PacketStream);
             }
             catch (SocketException socketException)
             {
@@ -278,22 +308,41 @@ namespace Selrelix.SOLLALIO.EmbeddedORB.Communication.Sockets
                                 "SocketException occured " + socketException.Message);
                 // 10054 is the Winsock connection-reset code, 10058 (shut down) what Mono reports
                 // once the peer has closed. The packet is resent once a new connection is
-                // established and receiving on it started. Other socket errors end the send
-                // without rethrowing.
+                // established and receiving on it started, by this send or by the reception
+                // callback that met the same reset. Other socket errors end the send without
+                // rethrowing.
                 if (socketException.ErrorCode == 10054 || socketException.ErrorCode == 10058)
                 {
                     Trace.WriteLine(GetType().Name + "." + MethodBase.GetCurrentMethod().Name +
                                     "SocketException occured " + socketException.Message);
-                    EstablishTcpConnection();
-                    BeginReceive();
+                    lock (_reconnectLock)
+                    {
+                        if (socket == _socket)
+                        {
+                            EstablishTcpConnection();
+                            BeginReceive();
+                        }
+                    }
                     send(eiopPacket);
                 }
             }
-            catch (ObjectDisposedException) when (_reconnectRetries > 0)
+            catch (ObjectDisposedException)
             {
-                // A failed reconnect left the socket closed: connect again the same way.
-                EstablishTcpConnection();
-                BeginReceive();
+                // A failed reconnect left the socket closed: connect again the same way. The
+                // reception callback's reconnect closes it too; the packet then goes out on its
+                // new socket. A socket that close() closed stays closed.
+                lock (_reconnectLock)
+                {
+                    if (socket == _socket)
+                    {
+                        if (_reconnectRetries == 0)
+                        {
+                            throw;
+                        }
+                        EstablishTcpConnection();
+                        BeginReceive();
+                    }
+                }
                 send(eiopPacket);
             }
         }
@@ -336,6 +385,8 @@ namespace Selrelix.SOLLALIO.EmbeddedORB.Communication.Sockets
                 // The counter is reset only after a successful connect, so failures across calls
                 // add up until one succeeds.
                 _reconnectRetries = 0; //gutes verbindung
+                // A loss signalled by the old connection must not end a receive on this one.
+                PacketReceivedEvent.Reset();
             }
             catch (Exception)
             {
