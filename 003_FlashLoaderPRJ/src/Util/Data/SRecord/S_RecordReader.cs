@@ -126,6 +126,7 @@ namespace FlashLoader_PRJ.Util.Data.SRecord
             //*** parse address length
             if ((oS_Record.a_enType == S_RecordType.S0) ||
                 (oS_Record.a_enType == S_RecordType.S1) ||
+                (oS_Record.a_enType == S_RecordType.S5) ||
                 (oS_Record.a_enType == S_RecordType.S9))
             {
                 bAddressBytes = 2;
@@ -136,7 +137,6 @@ namespace FlashLoader_PRJ.Util.Data.SRecord
                 bAddressBytes = 3;
             }
             else if ((oS_Record.a_enType == S_RecordType.S3) ||
-                     (oS_Record.a_enType == S_RecordType.S5) ||
                      (oS_Record.a_enType == S_RecordType.S7))
             {
                 bAddressBytes = 4;
